@@ -16,10 +16,7 @@ public class Program {
 		game.AddComponent<obseverController>();
 		game.AddComponent<AudioSource>();
 		soundController sound = game.AddComponent<soundController>();
-		Array sounds = Enum.GetValues(typeof(SoundPlay));
-		sound.clips = new AudioClip[sounds.Length];
-		foreach (SoundPlay s in sounds)
-			sound.clips[(int)s] = new AudioClip { name = s.ToString() };
+		sound.clips = Array.ConvertAll((SoundPlay[])Enum.GetValues(typeof(SoundPlay)), s => new AudioClip { name = s.ToString() });
 		new GameObject("Boy").AddComponent<autoPlayer>();
 		new GameObject("Girl").AddComponent<autoGirl>();
 		stone = Stone<stoneController>();

@@ -21,9 +21,10 @@ public class stoneController : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		GetComponent<Rigidbody2D>().isKinematic = true;
-		// Every stone listening to these events reacts, so one broadcast arms both stones.
+		// Every stone listening to these events reacts, so one broadcast arms both stones; OnNox2 disarms both.
 		this.RegisterListener(EventID.OnStoneX2, (sender, param) => this.initX2());
 		this.RegisterListener(EventID.OnStonePow, (sender, param) => this.initPow());
+		this.RegisterListener(EventID.OnNox2, (sender, param) => { _x2 = _pow = false; this.transform.localScale = new Vector3(2,2,1); });
 	}
 	// Update is called once per frame
 	void Update () {
@@ -90,5 +91,6 @@ public class stoneController : MonoBehaviour {
 			this.transform.localScale = new Vector3(2,2,1);
 			_pow = false;
 		}
+		this.PostEvent(EventID.OnNox2);
 	}
 }

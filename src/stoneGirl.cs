@@ -23,6 +23,7 @@ public class stoneGirl : MonoBehaviour {
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		this.RegisterListener(EventID.OnStoneX2, (sender, param) => this.initX2());
 		this.RegisterListener(EventID.OnStonePow, (sender, param) => this.initPow());
+		this.RegisterListener(EventID.OnNox2, (sender, param) => { _x2 = _pow = false; this.transform.localScale = new Vector3(2,2,1); });
 	}
 	
 	void initX2()
@@ -80,5 +81,6 @@ public class stoneGirl : MonoBehaviour {
 			this.transform.localScale = new Vector3(2,2,1);
 			_pow = false;
 		}
+		this.PostEvent(EventID.OnNox2);
 	}
 }

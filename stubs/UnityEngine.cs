@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the members the scripts call, and the few a host needs to play the engine.
+// Stand-in for the Unity engine: the members the scripts call, and those a host needs to play it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,7 +26,7 @@ namespace UnityEngine {
 			return component;
 		}
 		public void SendMessage(string name, object value) {
-			foreach (Component component in components.ToArray())
+			foreach (Component component in components)
 				Call(component, name, value);
 		}
 		internal static void Call(object target, string name, params object[] args) {
@@ -55,10 +55,9 @@ namespace UnityEngine {
 		public static float Range(float min, float max) { return min + (float)random.NextDouble() * (max - min); }
 	}
 	public static class Time {
-		// Decimal seconds, so that waits of 1.4 then 0.1 add up to exactly 1.5.
+		// Decimal, so that 1.4 + 0.1 is exactly 1.5.
 		static decimal now;
 		static List<KeyValuePair<decimal, Action>> due = new List<KeyValuePair<decimal, Action>>();
-		public static float time { get { return (float)now; } }
 		internal static void Later(float delay, Action call) { due.Add(new KeyValuePair<decimal, Action>(now + (decimal)delay, call)); }
 		public static void Advance(float seconds) {
 			now += (decimal)seconds;

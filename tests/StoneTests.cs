@@ -32,12 +32,14 @@ public class StoneTests {
 	{
 		Program.Build();
 		Program.Run("x2");
-		Assert.EndsWith("stone (0, 0, 0) (3, 3, 1), stoneGirl (0, 0, 0) (3, 3, 1)", Program.Run("pow"));
+		Assert.EndsWith("(0, 0, 0) (3, 3, 1), stoneGirl (0, 0, 0) (3, 3, 1)", Program.Run("pow"));
 		Program.Run("stoneGirl Girl 8");
 		string scene = Program.Run("wait 1.5");
 		Assert.Contains("girl 92, wind 0, camera 3.9,", scene);
-		Assert.EndsWith("(10, 10, 0) (2, 2, 1)", scene);
+		Assert.EndsWith("(0, 0, 0) (2, 2, 1), stoneGirl (10, 10, 0) (2, 2, 1)", scene);
 		Program.Run("stoneGirl Girl 8");
 		Assert.Contains("girl 84 turn", Program.Run("wait 1.5"));
+		Program.Run("stone Boy 8");
+		Assert.StartsWith("boy 92 turn", Program.Run("wait 1.5"));
 	}
 }
