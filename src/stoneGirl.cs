@@ -64,7 +64,7 @@ public class stoneGirl : MonoBehaviour {
 		this.transform.position = new Vector3(10, 10, 0);
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		_isColl = false;
-		// With x2 the camera returns to the girl's side at 3.9 and her turn is kept.
+		// With x2 the camera returns to the thrower at 3.9, who keeps the turn.
 		if (_x2 == false)
 		{
 			autoGirl.Instance.Chien();
