@@ -1,4 +1,3 @@
-using SDK.Common;
 namespace SDK.Common{
 	/// <summary>
 	/// Contracts only; all members are string-based so each ad platform can map its own
