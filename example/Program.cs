@@ -15,8 +15,7 @@ public class Program {
 		game.AddComponent<follow>();
 		game.AddComponent<obseverController>();
 		game.AddComponent<AudioSource>();
-		soundController sound = game.AddComponent<soundController>();
-		sound.clips = Array.ConvertAll((SoundPlay[])Enum.GetValues(typeof(SoundPlay)), s => new AudioClip { name = s.ToString() });
+		game.AddComponent<soundController>().clips = Array.ConvertAll((SoundPlay[])Enum.GetValues(typeof(SoundPlay)), s => new AudioClip { name = s.ToString() });
 		new GameObject("Boy").AddComponent<autoPlayer>();
 		new GameObject("Girl").AddComponent<autoGirl>();
 		stone = Stone<stoneController>();
